@@ -60,7 +60,7 @@ namespace Atlas_Full_Server_Controller
                       sleftX = "00",
                       sleftY = "01",
                       smainX = "01",
-                      smainY = "02",
+                      smainY = "01",
                       srightX = "02",
                       srightY = "01",
                       ssecondX = "02",
