@@ -176,7 +176,7 @@ namespace Atlas_Full_Server_Controller.Tests
             FormHost.Run(host =>
             {
                 FormHost.Touch(ServerExe);
-                host.Get<TextBox>("ipText").Text = "127.0.0.1";
+                host.Get<TextBox>("ipText").Text = "127.0.0.1|x";
                 host.Get<TextBox>("seamlessdataPort").Text = "p%ss&\"w^rd";
                 host.Get<ComboBox>("portSequenceDropDown").SelectedIndex = 2;
                 host.Answers.Enqueue(DialogResult.Yes);
@@ -187,7 +187,7 @@ namespace Atlas_Full_Server_Controller.Tests
                 Assert.Equal(new[] { "Start 0000.bat", "Start 0001.bat" }, scripts.Take(2));
                 Assert.Equal("Start 1414.bat", scripts.Last());
                 // Cell 0203 is the 34th: the ports step by 2 and RCON by 1.
-                Assert.Equal("start /high /min ShooterGame\\Binaries\\Win64\\ShooterGameServer.exe Ocean?ServerX=2?ServerY=3?AltSaveDirectoryName=0203?ServerAdminPassword=p%%ss^&^\"w^^rd?MaxPlayers=50?ReservedPlayerSlots=25?QueryPort=50068?Port=5068?SeamlessIP=127.0.0.1?RCONEnabled=true?RCONPort=28033 -log -server -NoBattlEye" + Environment.NewLine + "exit", File.ReadAllText(Path.Combine(Application.StartupPath, "Start 0203.bat")));
+                Assert.Equal("start /high /min ShooterGame\\Binaries\\Win64\\ShooterGameServer.exe Ocean?ServerX=2?ServerY=3?AltSaveDirectoryName=0203?ServerAdminPassword=p%%ss^&^\"w^^rd?MaxPlayers=50?ReservedPlayerSlots=25?QueryPort=50068?Port=5068?SeamlessIP=127.0.0.1^|x?RCONEnabled=true?RCONPort=28033 -log -server -NoBattlEye" + Environment.NewLine + "exit", File.ReadAllText(Path.Combine(Application.StartupPath, "Start 0203.bat")));
                 Assert.Contains("?QueryPort=50450?Port=5450?", File.ReadAllText(Path.Combine(Application.StartupPath, "Start 1414.bat")));
                 Assert.True(host.Get<Button>("createBat").Enabled);
             });
@@ -317,6 +317,31 @@ namespace Atlas_Full_Server_Controller.Tests
                 host.Call("jsonEdit_Click");
                 Assert.Equal(new[] { "Missing file", "Missing file", "Incorrect Ports", "No changes" }, host.Boxes);
                 Assert.Equal(File.ReadAllLines("grid.json"), File.ReadAllLines("grid.json.bak"));
+            });
+        }
+
+        [Fact]
+        public void TrackingNeedsASteamNameAppliedServersAndAnIp()
+        {
+            FormHost.Run(host =>
+            {
+                CheckBox tracking = host.Get<CheckBox>("TrackingOnOff");
+                tracking.Checked = true;
+                host.Get<TextBox>("steamnameText").Text = "Player";
+                tracking.Checked = true;
+                FormHost.Touch(ServerExe);
+                File.WriteAllText("Start 0000.bat", "");
+                using (new Redis())
+                {
+                    host.Get<CheckBox>("servers15onSwitch").Checked = true;
+                }
+                tracking.Checked = true;
+                host.Call("middleButton_Click");
+                Assert.IsType<Win32Exception>(host.TakeError());
+                tracking.Checked = true;
+                Assert.Equal(new[] { "Steam name required", "Servers must be on", "Servers must be on", "IP Required" }, host.Boxes);
+                Assert.False(tracking.Checked);
+                Assert.False(host.Get<bool>("cancheckServer"));
             });
         }
 

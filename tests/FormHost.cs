@@ -88,6 +88,8 @@ namespace Atlas_Full_Server_Controller.Tests
                     {
                         timer.Dispose();
                         host.Form?.Dispose();
+                        // The pump sends Mono's pending X requests, so the window is gone now.
+                        Application.DoEvents();
                         Directory.SetCurrentDirectory(Path.GetTempPath());
                         Directory.Delete(host.Root, true);
                         foreach (string script in Directory.GetFiles(Application.StartupPath, "*.bat"))
