@@ -8,7 +8,6 @@ using System.Windows.Forms;
 using System.Collections.Generic;
 using System.Collections.Concurrent;
 using System.Runtime.ExceptionServices;
-using Atlas_Full_Server_Controller;
 using Xunit;
 
 [assembly: CollectionBehavior(DisableTestParallelization = true)]

@@ -32,7 +32,7 @@ namespace QueryMaster.GameServer
         /// format, and it always throws when no answer has come after the last attempt, so the two
         /// flags change nothing.
         /// </summary>
-        public static Server GetServerInstance(EngineType type, IPEndPoint endPoint, bool isObsolete, int sendTimeout, int receiveTimeout, int attempts, bool throwExceptions)
+        public static Server GetServerInstance(EngineType type, IPEndPoint endPoint, bool legacyFormat, int sendTimeout, int receiveTimeout, int attempts, bool quiet)
         {
             return new Server(endPoint, sendTimeout, receiveTimeout, attempts);
         }
