@@ -206,11 +206,11 @@ namespace Atlas_Full_Server_Controller.Tests
     /// </summary>
     internal sealed class Redis : IDisposable
     {
+        private readonly string folder = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
         private readonly Process process;
 
         public Redis()
         {
-            string folder = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
             Directory.CreateDirectory(folder);
             File.Copy("/usr/bin/redis-server", Path.Combine(folder, "redis-server"));
             process = Process.Start(new ProcessStartInfo(Path.Combine(folder, "redis-server"), "--bind 127.0.0.1 --port 16379 --save \"\" --logfile redis.log") { UseShellExecute = false, WorkingDirectory = folder });
@@ -223,6 +223,7 @@ namespace Atlas_Full_Server_Controller.Tests
         {
             process.Kill();
             process.WaitForExit();
+            Directory.Delete(folder, true);
         }
     }
 }
