@@ -112,18 +112,14 @@ namespace Atlas_Full_Server_Controller.Tests
         {
             return (T)typeof(AtlasServerController).GetField(name, Members).GetValue(Form);
         }
-        public void Set(string name, object value)
-        {
-            typeof(AtlasServerController).GetField(name, Members).SetValue(Form, value);
-        }
         /// <summary>
-        /// Calls a private method of the form, an event handler when no arguments are given
+        /// Calls a private event handler of the form
         /// </summary>
-        public void Call(string method, params object[] arguments)
+        public void Call(string handler)
         {
             try
             {
-                typeof(AtlasServerController).GetMethod(method, Members).Invoke(Form, arguments.Length == 0 ? new object[] { null, EventArgs.Empty } : arguments);
+                typeof(AtlasServerController).GetMethod(handler, Members).Invoke(Form, new object[] { null, EventArgs.Empty });
             }
             catch (TargetInvocationException e)
             {

@@ -17,7 +17,8 @@ namespace ShooterGameServer
     {
         static void Main(string[] args)
         {
-            var options = args[0].Split('?').Skip(1).Select(o => o.Split(new[] { '=' }, 2)).ToDictionary(o => o[0], o => o[1]);
+            string[] launchLine = args[0].Split('?');
+            var options = launchLine.Skip(1).Select(o => o.Split(new[] { '=' }, 2)).ToDictionary(o => o[0], o => o[1]);
             string name = options["AltSaveDirectoryName"];
             byte[] challenge = BitConverter.GetBytes(new Random().Next());
             using (UdpClient socket = new UdpClient(new IPEndPoint(IPAddress.Parse(options["SeamlessIP"]), Convert.ToInt32(options["QueryPort"]))))
@@ -43,7 +44,7 @@ namespace ShooterGameServer
                             reply.Write((byte)0x49);
                             reply.Write((byte)17);
                             WriteString(reply, name);
-                            WriteString(reply, args[0].Split('?')[0]);
+                            WriteString(reply, launchLine[0]);
                             WriteString(reply, "ShooterGame");
                             WriteString(reply, "ShooterGame");
                             reply.Write((short)0);
