@@ -760,7 +760,7 @@ namespace Atlas_Full_Server_Controller
                 serverNumbers[8] = "9999";
             }
 
-            // A process is closed only when its window title holds an "AltSaveDir=" tag that
+            // A process is closed only when its window title holds an "AltSaveDirectoryName=" tag that
             // matches none of the wanted names. If the title has no such tag, or holds a wanted
             // name, the process is left running.
             var isRunning = false;
@@ -773,10 +773,10 @@ namespace Atlas_Full_Server_Controller
                     foreach (var servervariable in serverNumbers)
                     {
                         //If mainWindow title contains the set server variable (skip this part if it does)
-                        if (!shooterserver.MainWindowTitle.Contains("AltSaveDir=" + servervariable))
+                        if (!shooterserver.MainWindowTitle.Contains("AltSaveDirectoryName=" + servervariable))
                         {
                             //If it contains the AltSaveDirCommand but isnt the current server variable
-                            if (shooterserver.MainWindowTitle.Contains("AltSaveDir="))
+                            if (shooterserver.MainWindowTitle.Contains("AltSaveDirectoryName="))
                             {
                                 //set isrunning to true and keep checking the other server variables
                                 isRunning = true;
@@ -977,7 +977,7 @@ namespace Atlas_Full_Server_Controller
                     for (int k = 0; k < pname.Length; k++)
                     {
                         //If AltSaveDir in the comment line is not the server in the list in the loop yet...
-                        if (!pname[k].MainWindowTitle.Contains("AltSaveDir=" + serverNumbers[i]))
+                        if (!pname[k].MainWindowTitle.Contains("AltSaveDirectoryName=" + serverNumbers[i]))
                         {
                             isRunning = true;
                             serverToStart = serverNumbers[i];
