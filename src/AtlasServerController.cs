@@ -148,21 +148,22 @@ namespace Atlas_Full_Server_Controller
             fourthX = Properties.Settings.Default.fourthX;
             fourthY = Properties.Settings.Default.fourthY;
             // Only non-empty saved strings replace the built-in defaults for the ports, IP, JSON
-            // name and password. The other settings are copied as stored.
-            if (Properties.Settings.Default.gPort != null && Properties.Settings.Default.gPort != "") { gPort = Properties.Settings.Default.gPort; }
+            // name and password, and a saved port only when it is all digits, since the forwarding
+            // ranges below convert it. The other settings are copied as stored.
+            if (Properties.Settings.Default.gPort != null && Properties.Settings.Default.gPort != "" && Properties.Settings.Default.gPort.All(Char.IsNumber)) { gPort = Properties.Settings.Default.gPort; }
             if (Properties.Settings.Default.ipAddress != null && Properties.Settings.Default.ipAddress != "") { ipAddress = Properties.Settings.Default.ipAddress; }
             if (Properties.Settings.Default.jsonfileName != null && Properties.Settings.Default.jsonfileName != "") { jsonfileName = Properties.Settings.Default.jsonfileName; }
             leftX = Properties.Settings.Default.leftX;
             leftY = Properties.Settings.Default.leftY;
             mainX = Properties.Settings.Default.mainX;
             mainY = Properties.Settings.Default.mainY;
-            if (Properties.Settings.Default.port != null && Properties.Settings.Default.port != "") { port = Properties.Settings.Default.port; }
+            if (Properties.Settings.Default.port != null && Properties.Settings.Default.port != "" && Properties.Settings.Default.port.All(Char.IsNumber)) { port = Properties.Settings.Default.port; }
             rconPort = Properties.Settings.Default.rconPort;
             rightX = Properties.Settings.Default.rightX;
             rightY = Properties.Settings.Default.rightY;
             sbottomX = Properties.Settings.Default.sbottomX;
             sbottomY = Properties.Settings.Default.sbottomY;
-            if (Properties.Settings.Default.sdPort != null && Properties.Settings.Default.sdPort != "") { sdPort = Properties.Settings.Default.sdPort; }
+            if (Properties.Settings.Default.sdPort != null && Properties.Settings.Default.sdPort != "" && Properties.Settings.Default.sdPort.All(Char.IsNumber)) { sdPort = Properties.Settings.Default.sdPort; }
             secondX = Properties.Settings.Default.secondX;
             secondY = Properties.Settings.Default.secondY;
             sequenceportChange = Properties.Settings.Default.sequenceportChange;
@@ -241,8 +242,8 @@ namespace Atlas_Full_Server_Controller
             }
 
             // The forwarding range spans the 225 cells, so the highest port is base + 224 * step.
-            // With the defaults 50002 and step 4, that is 50002-50898. The three port strings must
-            // be numeric here, or Convert.ToInt32 throws while the form is being built.
+            // With the defaults 50002 and step 4, that is 50002-50898. The three port strings are
+            // all digits here, as only such saved ports were loaded above.
             var playerPort = ((224 * sequenceportChange) + Convert.ToInt32(port));
             var gameServerPort = ((224 * sequenceportChange) + Convert.ToInt32(gPort));
             var seamlPort = ((224 * sequenceportChange) + Convert.ToInt32(sdPort));
@@ -1068,14 +1069,13 @@ namespace Atlas_Full_Server_Controller
         {
             port = portText.Text;
             // Empty or non-digit input still updates `port`. Only the forwarding preview is left
-            // unchanged.
-            if (port == "" || !port.All(Char.IsNumber))
+            // unchanged, as it is while either of the other two port fields is not all digits.
+            if (port == "" || !port.All(Char.IsNumber) || gPort == "" || !gPort.All(Char.IsNumber) || sdPort == "" || !sdPort.All(Char.IsNumber))
             {
             }
             else
             {
-                // The preview is recomputed only when this field is all digits. The other two
-                // fields are converted as they stand, so they need to be numeric too.
+                // The preview is recomputed only when all three port fields are all digits.
                 var playerPort = ((224 * sequenceportChange) + Convert.ToInt32(port));
                 var gameServerPort = ((224 * sequenceportChange) + Convert.ToInt32(gPort));
                 var seamlPort = ((224 * sequenceportChange) + Convert.ToInt32(sdPort));
@@ -1090,7 +1090,7 @@ namespace Atlas_Full_Server_Controller
         private void gameportText_TextChanged(object sender, EventArgs e)
         {
             gPort = gameportText.Text;
-            if (gPort == "" || !gPort.All(Char.IsNumber))
+            if (port == "" || !port.All(Char.IsNumber) || gPort == "" || !gPort.All(Char.IsNumber) || sdPort == "" || !sdPort.All(Char.IsNumber))
             {
             }
             else
@@ -1183,6 +1183,7 @@ namespace Atlas_Full_Server_Controller
                                 // can still throw if a value is too long for an int.
                                 int serverXInt = 0, serverYInt = 0, portNumber = Convert.ToInt32(gPort), playerportNumber = Convert.ToInt32(port), seamlessportNumber = Convert.ToInt32(sdPort), rconportNumber = rconPort;
                                 string batName = "0000";
+                                int failedBats = 0;
 
                                 this.Cursor = Cursors.WaitCursor;
                                 servers15onSwitch.Enabled = false;
@@ -1253,10 +1254,10 @@ namespace Atlas_Full_Server_Controller
                                     try
                                     {
                                         // Any old script for the cell is deleted before
-                                        // File.Create. A failure here or in the write is only
-                                        // logged, and the loop still moves the ports and counter
-                                        // on, so one failed file does not shift the ports of the
-                                        // cells after it.
+                                        // File.Create. A failure here or in the write is logged
+                                        // and counted, and the loop still moves the ports and
+                                        // counter on, so one failed file does not shift the ports
+                                        // of the cells after it.
                                         if (File.Exists(path))
                                         {
                                             File.Delete(path);
@@ -1285,6 +1286,7 @@ namespace Atlas_Full_Server_Controller
                                     catch (Exception Ex)
                                     {
                                         Console.WriteLine(Ex.ToString());
+                                        failedBats = failedBats + 1;
                                     }
                                     // The player and game ports go up by the chosen step for each
                                     // cell, while RCON goes up by 1. With base 50002 and step 4,
@@ -1345,7 +1347,14 @@ namespace Atlas_Full_Server_Controller
                                 TrackingOnOff.Enabled = true;
                                 updateServerButton.Enabled = true;
 
-                                MessageBox.Show("All 225 .bat have been created successfully.", "Success", MessageBoxButtons.OK, MessageBoxIcon.Question);
+                                if (failedBats > 0)
+                                {
+                                    MessageBox.Show(failedBats + " of the 225 .bat files could not be created. Please make sure this folder can be written to and that no .bat file is open in another program, then try again.", "Generation Failed", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                                }
+                                else
+                                {
+                                    MessageBox.Show("All 225 .bat have been created successfully.", "Success", MessageBoxButtons.OK, MessageBoxIcon.Question);
+                                }
                             }
                         }
                     }
@@ -1915,7 +1924,7 @@ namespace Atlas_Full_Server_Controller
         private void sdPortText_TextChanged(object sender, EventArgs e)
         {
             sdPort = sdPortText.Text;
-            if (sdPort == "" || !sdPort.All(Char.IsNumber))
+            if (port == "" || !port.All(Char.IsNumber) || gPort == "" || !gPort.All(Char.IsNumber) || sdPort == "" || !sdPort.All(Char.IsNumber))
             {
             }
             else
@@ -1956,7 +1965,9 @@ namespace Atlas_Full_Server_Controller
                 // Cells are checked in the order main, left, top, bottom, right. The loop stops at
                 // the first one where the named player is found.
                 int[][] cards = { middleblock, leftblock, topblock, bottomblock, rightblock };
-                int PlayerPort = Convert.ToInt32(port);
+                // A port box that is empty or not a number, as while it is retyped, gives 0 here,
+                // so this round misses every cell and the next round reads the box again.
+                int.TryParse(port, out int PlayerPort);
                 foreach (var s in cards)
                 {
                     // The query port of a cell follows the same layout as the launch scripts: cell
@@ -1967,11 +1978,11 @@ namespace Atlas_Full_Server_Controller
                     int currentStatsPort = ((s[0] * 15 + s[1]) * sequenceportChange) + PlayerPort;
                     debugText.Text = "Debug: Checking location using port: " + currentStatsPort;
                     await Task.Delay(2000);
-                    // IPAddress.Parse throws if the IP text is not a valid address. That happens
-                    // outside the try block below.
-                    IPEndPoint edp = new IPEndPoint(IPAddress.Parse(ipAddress), currentStatsPort);
                     try
                     {
+                        // The IP box may have been changed since tracking started. An address that
+                        // does not parse fails this cell like a query does.
+                        IPEndPoint edp = new IPEndPoint(IPAddress.Parse(ipAddress), currentStatsPort);
                         if (edp.Address.ToString() != "0.0.0.0")
                         {
                             // Source-engine query with a 3000 ms send and receive timeout and 3
@@ -2152,7 +2163,8 @@ namespace Atlas_Full_Server_Controller
         private async void TrackingOnOff_CheckedChanged(object sender, EventArgs e)
         {
             // Tracking needs a Steam name other than the default, group 1-5 to have been applied
-            // (middle button dark green) and a real IP. Each failed check unticks the box again.
+            // (middle button dark green) and a real IP address, not a host name. Each failed check
+            // unticks the box again.
             if (TrackingOnOff.Checked == true)
             {
                 if (steamName == "SteamName")
@@ -2169,7 +2181,7 @@ namespace Atlas_Full_Server_Controller
                     }
                     else
                     {
-                        if (ipAddress == "0.0.0.0")
+                        if (ipAddress == "0.0.0.0" || !IPAddress.TryParse(ipAddress, out _))
                         {
                             MessageBox.Show("Please make sure the IP address entered above is correct. Be sure to also make sure all port information is also correct.", "IP Required", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                             TrackingOnOff.Checked = false;
@@ -2228,13 +2240,19 @@ namespace Atlas_Full_Server_Controller
                     sequenceportChange = 4;
                     break;
             }
-            // All three port fields must be numeric here, or Convert.ToInt32 throws.
-            var playerPort = ((224 * sequenceportChange) + Convert.ToInt32(port));
-            var gameServerPort = ((224 * sequenceportChange) + Convert.ToInt32(gPort));
-            var seamlPort = ((224 * sequenceportChange) + Convert.ToInt32(sdPort));
-            portToForward.Text = port + "-" + playerPort;
-            gPortToForward.Text = gPort + "-" + gameServerPort;
-            seamlessPortToForward.Text = sdPort + "-" + seamlPort;
+            // The forwarding ranges are refreshed only when all three port fields are all digits.
+            if (port == "" || !port.All(Char.IsNumber) || gPort == "" || !gPort.All(Char.IsNumber) || sdPort == "" || !sdPort.All(Char.IsNumber))
+            {
+            }
+            else
+            {
+                var playerPort = ((224 * sequenceportChange) + Convert.ToInt32(port));
+                var gameServerPort = ((224 * sequenceportChange) + Convert.ToInt32(gPort));
+                var seamlPort = ((224 * sequenceportChange) + Convert.ToInt32(sdPort));
+                portToForward.Text = port + "-" + playerPort;
+                gPortToForward.Text = gPort + "-" + gameServerPort;
+                seamlessPortToForward.Text = sdPort + "-" + seamlPort;
+            }
         }
         /// <summary>
         /// Renames steamName variable

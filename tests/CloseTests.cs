@@ -25,14 +25,16 @@ namespace Atlas_Full_Server_Controller.Tests
                 XDocument saved = XDocument.Load(config);
                 Assert.Equal("0201", Setting(saved, "serverFive").Value);
                 // The next start loads a main cell at the grid's corner and a port, and saves them
-                // again with the neighbours that it works out from that cell.
+                // again with the neighbours that it works out from that cell. A game port that was
+                // saved while it was not a number gives way to the default.
                 Setting(saved, "mainX").Value = "14";
                 Setting(saved, "mainY").Value = "14";
                 Setting(saved, "port").Value = "51000";
+                Setting(saved, "gPort").Value = "50o2";
                 saved.Save(config);
                 Assert.Equal(1, RunAndClose(home));
                 saved = XDocument.Load(config);
-                Assert.Equal(new[] { "51000", "0", "0", "1314", "0014" }, new[] { "port", "rightX", "bottomY", "serverTwo", "serverFive" }.Select(name => Setting(saved, name).Value));
+                Assert.Equal(new[] { "51000", "5002", "0", "0", "1314", "0014" }, new[] { "port", "gPort", "rightX", "bottomY", "serverTwo", "serverFive" }.Select(name => Setting(saved, name).Value));
             }
             finally
             {

@@ -259,6 +259,14 @@ namespace Atlas_Full_Server_Controller.Tests
                     host.Get<TextBox>(field).Text = field == "portText" ? "60000" : field == "gameportText" ? "6000" : "30000";
                 }
                 Assert.Equal(1, host.Get<int>("sequenceportChange"));
+                // While one port field is being retyped, the other two and the sequence leave the
+                // ranges alone.
+                host.Get<TextBox>("gameportText").Text = "";
+                host.Get<TextBox>("portText").Text = "60002";
+                host.Get<TextBox>("sdPortText").Text = "30002";
+                host.Get<ComboBox>("portSequenceDropDown").SelectedIndex = 0;
+                Assert.Equal(new[] { "60000-60224", "6000-6224", "30000-30224" }, ranges());
+                Assert.Equal(4, host.Get<int>("sequenceportChange"));
             });
         }
 
@@ -339,7 +347,9 @@ namespace Atlas_Full_Server_Controller.Tests
                 host.Call("middleButton_Click");
                 Assert.IsType<Win32Exception>(host.TakeError());
                 tracking.Checked = true;
-                Assert.Equal(new[] { "Steam name required", "Servers must be on", "Servers must be on", "IP Required" }, host.Boxes);
+                host.Get<TextBox>("ipText").Text = "my-server";
+                tracking.Checked = true;
+                Assert.Equal(new[] { "Steam name required", "Servers must be on", "Servers must be on", "IP Required", "IP Required" }, host.Boxes);
                 Assert.False(tracking.Checked);
                 Assert.False(host.Get<bool>("cancheckServer"));
             });

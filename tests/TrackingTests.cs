@@ -60,6 +60,11 @@ namespace Atlas_Full_Server_Controller.Tests
                         Assert.Equal("0101", host.Get<string>("serverTwo"));
                         // The move starts "Start 0201.bat" through the Windows shell.
                         Assert.IsType<Win32Exception>(host.TakeError());
+                        // A round that finds the IP or the port box being retyped queries no cell and
+                        // goes on.
+                        host.Get<TextBox>("ipText").Text = "my-server";
+                        host.Get<TextBox>("portText").Text = "";
+                        host.Pump(() => host.Get<Label>("debugText").Text == "Searching for players again in 30 seconds", 90);
                         host.Get<CheckBox>("TrackingOnOff").Checked = false;
                     });
                 }
