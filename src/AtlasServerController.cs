@@ -2181,7 +2181,7 @@ namespace Atlas_Full_Server_Controller
                     }
                     else
                     {
-                        if (ipAddress == "0.0.0.0" || !IPAddress.TryParse(ipAddress, out _))
+                        if (ipAddress == "0.0.0.0" || !IPAddress.TryParse(ipAddress, out IPAddress address))
                         {
                             MessageBox.Show("Please make sure the IP address entered above is correct. Be sure to also make sure all port information is also correct.", "IP Required", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                             TrackingOnOff.Checked = false;
@@ -2189,7 +2189,7 @@ namespace Atlas_Full_Server_Controller
                         else
                         {
                             cancheckServer = true;
-                            IPEndPoint ep = new IPEndPoint(IPAddress.Parse(ipAddress), 50022);
+                            IPEndPoint ep = new IPEndPoint(address, 50022);
                             TrackingOnOff.Text = "Tracking ON";
                             TrackingOnOff.ForeColor = Color.GhostWhite;
                             debugText.Text = "Debug: Will start tracking " + steamName + " in 30 seconds. Updates on their location will be in this line.";
