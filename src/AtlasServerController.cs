@@ -99,11 +99,11 @@ namespace Atlas_Full_Server_Controller
         private System.Windows.Forms.TextBox ipText;
         private System.Windows.Forms.TextBox portText;
         private System.Windows.Forms.TextBox gameportText;
-        private System.Windows.Forms.TextBox seamlessdataPort;
+        private System.Windows.Forms.TextBox adminpasswordText;
         private System.Windows.Forms.Label ipLabel;
         private System.Windows.Forms.Label portLabel;
         private System.Windows.Forms.Label gameportLabel;
-        private System.Windows.Forms.Label seamlessdataportLabel;
+        private System.Windows.Forms.Label adminpasswordLabel;
         private System.Windows.Forms.CheckBox server6onSwitch;
         private System.Windows.Forms.CheckBox server7onSwitch;
         private System.Windows.Forms.CheckBox server9onSwitch;
@@ -216,7 +216,7 @@ namespace Atlas_Full_Server_Controller
             portText.Text = port;
             gameportText.Text = gPort;
             sdPortText.Text = sdPort;
-            seamlessdataPort.Text = serveradminPassword;
+            adminpasswordText.Text = serveradminPassword;
             jsonfilenameText.Text = jsonfileName;
             steamnameText.Text = steamName;
 
@@ -711,7 +711,7 @@ namespace Atlas_Full_Server_Controller
             ipText.Enabled = false;
             portText.Enabled = false;
             gameportText.Enabled = false;
-            seamlessdataPort.Enabled = false;
+            adminpasswordText.Enabled = false;
             startRedis.Enabled = false;
             jsonEdit.Enabled = false;
             jsonfilenameText.Enabled = false;
@@ -818,7 +818,7 @@ namespace Atlas_Full_Server_Controller
             ipText.Enabled = true;
             portText.Enabled = true;
             gameportText.Enabled = true;
-            seamlessdataPort.Enabled = true;
+            adminpasswordText.Enabled = true;
             startRedis.Enabled = true;
             jsonEdit.Enabled = true;
             jsonfilenameText.Enabled = true;
@@ -870,7 +870,7 @@ namespace Atlas_Full_Server_Controller
             ipText.Enabled = false;
             portText.Enabled = false;
             gameportText.Enabled = false;
-            seamlessdataPort.Enabled = false;
+            adminpasswordText.Enabled = false;
             startRedis.Enabled = false;
             jsonEdit.Enabled = false;
             jsonfilenameText.Enabled = false;
@@ -1014,7 +1014,7 @@ namespace Atlas_Full_Server_Controller
             ipText.Enabled = true;
             portText.Enabled = true;
             gameportText.Enabled = true;
-            seamlessdataPort.Enabled = true;
+            adminpasswordText.Enabled = true;
             startRedis.Enabled = true;
             jsonEdit.Enabled = true;
             jsonfilenameText.Enabled = true;
@@ -1106,10 +1106,9 @@ namespace Atlas_Full_Server_Controller
         /// <summary>
         /// Sets the admin password once the text functions have ran
         /// </summary>
-        private void seamlessdataPort_TextChanged(object sender, EventArgs e)
+        private void adminpasswordText_TextChanged(object sender, EventArgs e)
         {
-            // This text box, despite its name, holds the admin password, as its label shows.
-            serveradminPassword = seamlessdataPort.Text;
+            serveradminPassword = adminpasswordText.Text;
         }
         /// <summary>
         /// Escapes a value so that cmd.exe reads it literally inside a .bat file
@@ -1195,7 +1194,7 @@ namespace Atlas_Full_Server_Controller
                                 ipText.Enabled = false;
                                 portText.Enabled = false;
                                 gameportText.Enabled = false;
-                                seamlessdataPort.Enabled = false;
+                                adminpasswordText.Enabled = false;
                                 startRedis.Enabled = false;
                                 jsonEdit.Enabled = false;
                                 jsonfilenameText.Enabled = false;
@@ -1313,7 +1312,7 @@ namespace Atlas_Full_Server_Controller
                                 ipText.Enabled = true;
                                 portText.Enabled = true;
                                 gameportText.Enabled = true;
-                                seamlessdataPort.Enabled = true;
+                                adminpasswordText.Enabled = true;
                                 startRedis.Enabled = true;
                                 jsonEdit.Enabled = true;
                                 jsonfilenameText.Enabled = true;
@@ -2408,11 +2407,11 @@ namespace Atlas_Full_Server_Controller
             this.ipText = new System.Windows.Forms.TextBox();
             this.portText = new System.Windows.Forms.TextBox();
             this.gameportText = new System.Windows.Forms.TextBox();
-            this.seamlessdataPort = new System.Windows.Forms.TextBox();
+            this.adminpasswordText = new System.Windows.Forms.TextBox();
             this.ipLabel = new System.Windows.Forms.Label();
             this.portLabel = new System.Windows.Forms.Label();
             this.gameportLabel = new System.Windows.Forms.Label();
-            this.seamlessdataportLabel = new System.Windows.Forms.Label();
+            this.adminpasswordLabel = new System.Windows.Forms.Label();
             this.server6onSwitch = new System.Windows.Forms.CheckBox();
             this.server7onSwitch = new System.Windows.Forms.CheckBox();
             this.server9onSwitch = new System.Windows.Forms.CheckBox();
@@ -2908,14 +2907,14 @@ namespace Atlas_Full_Server_Controller
             this.gameportText.Text = "5002";
             this.gameportText.TextChanged += new System.EventHandler(this.gameportText_TextChanged);
             // 
-            // seamlessdataPort
+            // adminpasswordText
             // 
-            this.seamlessdataPort.Location = new System.Drawing.Point(685, 191);
-            this.seamlessdataPort.Name = "seamlessdataPort";
-            this.seamlessdataPort.Size = new System.Drawing.Size(100, 22);
-            this.seamlessdataPort.TabIndex = 29;
-            this.seamlessdataPort.Text = "password";
-            this.seamlessdataPort.TextChanged += new System.EventHandler(this.seamlessdataPort_TextChanged);
+            this.adminpasswordText.Location = new System.Drawing.Point(685, 191);
+            this.adminpasswordText.Name = "adminpasswordText";
+            this.adminpasswordText.Size = new System.Drawing.Size(100, 22);
+            this.adminpasswordText.TabIndex = 29;
+            this.adminpasswordText.Text = "password";
+            this.adminpasswordText.TextChanged += new System.EventHandler(this.adminpasswordText_TextChanged);
             // 
             // ipLabel
             // 
@@ -2947,15 +2946,15 @@ namespace Atlas_Full_Server_Controller
             this.gameportLabel.TabIndex = 32;
             this.gameportLabel.Text = "Game Port";
             // 
-            // seamlessdataportLabel
+            // adminpasswordLabel
             // 
-            this.seamlessdataportLabel.AutoSize = true;
-            this.seamlessdataportLabel.BackColor = System.Drawing.Color.Transparent;
-            this.seamlessdataportLabel.Location = new System.Drawing.Point(546, 196);
-            this.seamlessdataportLabel.Name = "seamlessdataportLabel";
-            this.seamlessdataportLabel.Size = new System.Drawing.Size(112, 17);
-            this.seamlessdataportLabel.TabIndex = 33;
-            this.seamlessdataportLabel.Text = "Admin Password";
+            this.adminpasswordLabel.AutoSize = true;
+            this.adminpasswordLabel.BackColor = System.Drawing.Color.Transparent;
+            this.adminpasswordLabel.Location = new System.Drawing.Point(546, 196);
+            this.adminpasswordLabel.Name = "adminpasswordLabel";
+            this.adminpasswordLabel.Size = new System.Drawing.Size(112, 17);
+            this.adminpasswordLabel.TabIndex = 33;
+            this.adminpasswordLabel.Text = "Admin Password";
             // 
             // server6onSwitch
             // 
@@ -3274,11 +3273,11 @@ namespace Atlas_Full_Server_Controller
             this.Controls.Add(this.server8onSwitch);
             this.Controls.Add(this.server7onSwitch);
             this.Controls.Add(this.server6onSwitch);
-            this.Controls.Add(this.seamlessdataportLabel);
+            this.Controls.Add(this.adminpasswordLabel);
             this.Controls.Add(this.gameportLabel);
             this.Controls.Add(this.portLabel);
             this.Controls.Add(this.ipLabel);
-            this.Controls.Add(this.seamlessdataPort);
+            this.Controls.Add(this.adminpasswordText);
             this.Controls.Add(this.gameportText);
             this.Controls.Add(this.portText);
             this.Controls.Add(this.ipText);

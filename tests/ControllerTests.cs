@@ -25,7 +25,7 @@ namespace Atlas_Full_Server_Controller.Tests
             {
                 Assert.Equal(new[] { "B2", "B1", "A2", "C2", "B3" }, new[] { "middleButton", "topButton", "leftButton", "rightButton", "bottomButton" }.Select(b => host.Get<Button>(b).Text));
                 Assert.Equal(new[] { "0001", "0100", "0102", "0201" }, new[] { "serverTwo", "serverThree", "serverFour", "serverFive" }.Select(s => host.Get<string>(s)));
-                Assert.Equal(new[] { "50002", "5002", "27000", "password" }, new[] { "portText", "gameportText", "sdPortText", "seamlessdataPort" }.Select(t => host.Get<TextBox>(t).Text));
+                Assert.Equal(new[] { "50002", "5002", "27000", "password" }, new[] { "portText", "gameportText", "sdPortText", "adminpasswordText" }.Select(t => host.Get<TextBox>(t).Text));
                 Assert.Equal("Every 4th", host.Get<ComboBox>("portSequenceDropDown").Text);
                 Assert.Equal(new[] { "50002-50898", "5002-5898", "27000-27896" }, new[] { "portToForward", "gPortToForward", "seamlessPortToForward" }.Select(l => host.Get<Label>(l).Text));
             });
@@ -177,7 +177,7 @@ namespace Atlas_Full_Server_Controller.Tests
             {
                 FormHost.Touch(ServerExe);
                 host.Get<TextBox>("ipText").Text = "127.0.0.1|x";
-                host.Get<TextBox>("seamlessdataPort").Text = "p%ss&\"w^rd";
+                host.Get<TextBox>("adminpasswordText").Text = "p%ss&\"w^rd";
                 host.Get<ComboBox>("portSequenceDropDown").SelectedIndex = 2;
                 host.Answers.Enqueue(DialogResult.Yes);
                 host.Call("createBat_ClickAsync");
@@ -243,7 +243,7 @@ namespace Atlas_Full_Server_Controller.Tests
                 host.Get<TextBox>("gameportText").Text = "6000";
                 host.Get<TextBox>("sdPortText").Text = "30000";
                 host.Get<TextBox>("ipText").Text = "127.0.0.1";
-                host.Get<TextBox>("seamlessdataPort").Text = "secret";
+                host.Get<TextBox>("adminpasswordText").Text = "secret";
                 Assert.Equal(new[] { "60000-60896", "6000-6896", "30000-30896" }, ranges());
                 Assert.Equal(new[] { "127.0.0.1", "secret" }, new[] { host.Get<string>("ipAddress"), host.Get<string>("serveradminPassword") });
                 host.Get<ComboBox>("portSequenceDropDown").SelectedIndex = 1;

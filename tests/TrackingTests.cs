@@ -27,7 +27,7 @@ namespace Atlas_Full_Server_Controller.Tests
                     FormHost.Run(host =>
                     {
                         host.Get<TextBox>("ipText").Text = "127.0.0.1";
-                        host.Get<TextBox>("seamlessdataPort").Text = "secret";
+                        host.Get<TextBox>("adminpasswordText").Text = "secret";
                         FormHost.Touch("ShooterGame\\Binaries\\Win64\\ShooterGameServer.exe");
                         host.Answers.Enqueue(DialogResult.Yes);
                         host.Call("createBat_ClickAsync");
