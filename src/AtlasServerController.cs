@@ -1269,11 +1269,11 @@ namespace Atlas_Full_Server_Controller
                                             // values the user types. The other values are numbers
                                             // produced by this method. The game reads the whole
                                             // launch line as one '?'-joined option string.
-                                            Byte[] title = new UTF8Encoding(true).GetBytes("start /high /min ShooterGame\\Binaries\\Win64\\ShooterGameServer.exe Ocean?ServerX=" + serverXInt + "?ServerY=" + serverYInt + "?AltSaveDirectoryName=" + batName + "?ServerAdminPassword=" + EscapeForBatch(serveradminPassword) + "?MaxPlayers=50?ReservedPlayerSlots=25?QueryPort=" +playerportNumber+"?Port=" + portNumber + $"?SeamlessIP={EscapeForBatch(ipAddress)}?RCONEnabled=true?RCONPort={rconportNumber}" + " -log -server -NoBattlEye");
+                                            Byte[] command = new UTF8Encoding(true).GetBytes("start /high /min ShooterGame\\Binaries\\Win64\\ShooterGameServer.exe Ocean?ServerX=" + serverXInt + "?ServerY=" + serverYInt + "?AltSaveDirectoryName=" + batName + "?ServerAdminPassword=" + EscapeForBatch(serveradminPassword) + "?MaxPlayers=50?ReservedPlayerSlots=25?QueryPort=" +playerportNumber+"?Port=" + portNumber + $"?SeamlessIP={EscapeForBatch(ipAddress)}?RCONEnabled=true?RCONPort={rconportNumber}" + " -log -server -NoBattlEye");
                                             // The script text is written as UTF-8 from
                                             // UTF8Encoding(true). GetBytes adds no byte-order
                                             // mark, so cmd.exe reads the first line as it is.
-                                            fs.Write(title, 0, title.Length);
+                                            fs.Write(command, 0, command.Length);
                                             byte[] newline = new UTF8Encoding(true).GetBytes(Environment.NewLine);
                                             fs.Write(newline, 0, newline.Length);
                                             // The trailing "exit" closes the cmd window once the
@@ -1963,11 +1963,11 @@ namespace Atlas_Full_Server_Controller
                 int[] rightblock = { rightX, rightY };
                 // Cells are checked in the order main, left, top, bottom, right. The loop stops at
                 // the first one where the named player is found.
-                int[][] cards = { middleblock, leftblock, topblock, bottomblock, rightblock };
+                int[][] blocks = { middleblock, leftblock, topblock, bottomblock, rightblock };
                 // A port box that is empty or not a number, as while it is retyped, gives 0 here,
                 // so this round misses every cell and the next round reads the box again.
                 int.TryParse(port, out int PlayerPort);
-                foreach (var s in cards)
+                foreach (var s in blocks)
                 {
                     // The query port of a cell follows the same layout as the launch scripts: cell
                     // index = X * 15 + Y, and the port is the base player port plus index times
@@ -2333,8 +2333,8 @@ namespace Atlas_Full_Server_Controller
                                     // The install folder is the app's startup path, quoted so
                                     // paths with spaces still work. The script closes its window
                                     // with "exit" when it finishes.
-                                    Byte[] title = new UTF8Encoding(true).GetBytes("steamcmd\\steamcmd +login anonymous +force_install_dir \"" + Application.StartupPath + "\" +app_update 1006030 validate +quit");
-                                    fs.Write(title, 0, title.Length);
+                                    Byte[] command = new UTF8Encoding(true).GetBytes("steamcmd\\steamcmd +login anonymous +force_install_dir \"" + Application.StartupPath + "\" +app_update 1006030 validate +quit");
+                                    fs.Write(command, 0, command.Length);
                                     byte[] newline = new UTF8Encoding(true).GetBytes(Environment.NewLine);
                                     fs.Write(newline, 0, newline.Length);
                                     byte[] cmdclose = new UTF8Encoding(true).GetBytes("exit");
