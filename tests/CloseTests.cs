@@ -8,7 +8,7 @@ using Xunit;
 namespace Atlas_Full_Server_Controller.Tests
 {
     /// <summary>
-    /// Job 14: the built program, run with a HOME of its own and closed from outside as a window
+    /// The built program, run with a HOME of its own and closed from outside as a window
     /// manager closes it, saves its settings, and the next start loads them.
     /// </summary>
     public class CloseTests

@@ -11,7 +11,7 @@ using Xunit;
 namespace Atlas_Full_Server_Controller.Tests
 {
     /// <summary>
-    /// Job 10: tracking queries the game server stand-ins of the main cell and its neighbours, which
+    /// Tracking queries the game server stand-ins of the main cell and its neighbours, which
     /// run with the options of the scripts that the program generated.
     /// </summary>
     public class TrackingTests
