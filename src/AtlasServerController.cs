@@ -764,7 +764,7 @@ namespace Atlas_Full_Server_Controller
             // A process is closed only when its window title holds an "AltSaveDirectoryName=" tag that
             // matches none of the wanted names. If the title has no such tag, or holds a wanted
             // name, the process is left running.
-            var isRunning = false;
+            var isUnwanted = false;
             if (pname != null && pname.Length != 0)
             {
                 //Go through all active 'ShooterGameServer.exe' Processes
@@ -779,13 +779,13 @@ namespace Atlas_Full_Server_Controller
                             //If it contains the AltSaveDirCommand but isnt the current server variable
                             if (shooterserver.MainWindowTitle.Contains("AltSaveDirectoryName="))
                             {
-                                //set isrunning to true and keep checking the other server variables
-                                isRunning = true;
+                                //set isUnwanted to true and keep checking the other server variables
+                                isUnwanted = true;
                             }
                             else
                             {
-                                //set isrunning bool to false, break the loop and stop this process (do not close)
-                                isRunning = false;
+                                //set isUnwanted bool to false, break the loop and stop this process (do not close)
+                                isUnwanted = false;
                                 // A title with no save-dir tag ends the check for that process,
                                 // and the process is kept.
                                 break;
@@ -793,12 +793,12 @@ namespace Atlas_Full_Server_Controller
                         }
                         else
                         {
-                            isRunning = false;
+                            isUnwanted = false;
                             break;
                         }
                     }
                     //If no wanted server matched this process close the app, if not, skip it, try the next process.
-                    if (isRunning == true)
+                    if (isUnwanted == true)
                     {
                         // CloseMainWindow asks the server window to close instead of killing it.
                         // The 5-second pause after each close spaces out successive shutdowns.
@@ -912,7 +912,7 @@ namespace Atlas_Full_Server_Controller
                 serverNumbers = new string[] { serverOne, serverTwo, serverThree, serverFour, serverFive };
             }
 
-            var isRunning = false;
+            var isMissing = false;
             var serverToStart = "0000";
             //No Processes are running
             if (pname == null || pname.Length == 0)
@@ -980,24 +980,24 @@ namespace Atlas_Full_Server_Controller
                         //If AltSaveDir in the comment line is not the server in the list in the loop yet...
                         if (!pname[k].MainWindowTitle.Contains("AltSaveDirectoryName=" + serverNumbers[i]))
                         {
-                            isRunning = true;
+                            isMissing = true;
                             serverToStart = serverNumbers[i];
                         }
                         else
                         {
-                            isRunning = false;
+                            isMissing = false;
                             break;
                         }
                     }
-                    if (isRunning == true)
+                    if (isMissing == true)
                     {
                         debugText.Text = ("Starting server: " + serverToStart);
                         // The pause comes before each launch, which spaces out servers started one
                         // after another in this branch.
                         await Task.Delay(5000);
                         Process.Start(Application.StartupPath + "\\Start " + serverToStart + ".bat");
-                        // isRunning is reset so the next wanted cell starts from a clean result.
-                        isRunning = false;
+                        // isMissing is reset so the next wanted cell starts from a clean result.
+                        isMissing = false;
                         debugText.Text = ("Server: " + serverToStart + " has started");
                     }
                 }
