@@ -241,9 +241,20 @@ namespace Atlas_Full_Server_Controller
                     break;
             }
 
+            ShowPortsToForward();
+        }
+        /// <summary>
+        /// Shows the port ranges to forward, once all three port fields are all digits
+        /// </summary>
+        private void ShowPortsToForward()
+        {
             // The forwarding range spans the 225 cells, so the highest port is base + 224 * step.
-            // With the defaults 50002 and step 4, that is 50002-50898. The three port strings are
-            // all digits here, as only such saved ports were loaded above.
+            // With the defaults 50002 and step 4, that is 50002-50898. While any of the three port
+            // fields is empty or not all digits, the ranges shown are left as they are.
+            if (port == "" || !port.All(Char.IsNumber) || gPort == "" || !gPort.All(Char.IsNumber) || sdPort == "" || !sdPort.All(Char.IsNumber))
+            {
+                return;
+            }
             var playerPort = ((224 * sequenceportChange) + Convert.ToInt32(port));
             var gameServerPort = ((224 * sequenceportChange) + Convert.ToInt32(gPort));
             var seamlPort = ((224 * sequenceportChange) + Convert.ToInt32(sdPort));
@@ -1070,19 +1081,7 @@ namespace Atlas_Full_Server_Controller
             port = portText.Text;
             // Empty or non-digit input still updates `port`. Only the forwarding preview is left
             // unchanged, as it is while either of the other two port fields is not all digits.
-            if (port == "" || !port.All(Char.IsNumber) || gPort == "" || !gPort.All(Char.IsNumber) || sdPort == "" || !sdPort.All(Char.IsNumber))
-            {
-            }
-            else
-            {
-                // The preview is recomputed only when all three port fields are all digits.
-                var playerPort = ((224 * sequenceportChange) + Convert.ToInt32(port));
-                var gameServerPort = ((224 * sequenceportChange) + Convert.ToInt32(gPort));
-                var seamlPort = ((224 * sequenceportChange) + Convert.ToInt32(sdPort));
-                portToForward.Text = port + "-" + playerPort;
-                gPortToForward.Text = gPort + "-" + gameServerPort;
-                seamlessPortToForward.Text = sdPort + "-" + seamlPort;
-            }
+            ShowPortsToForward();
         }
         /// <summary>
         /// Sets the game port information once the text functions have ran
@@ -1090,18 +1089,7 @@ namespace Atlas_Full_Server_Controller
         private void gameportText_TextChanged(object sender, EventArgs e)
         {
             gPort = gameportText.Text;
-            if (port == "" || !port.All(Char.IsNumber) || gPort == "" || !gPort.All(Char.IsNumber) || sdPort == "" || !sdPort.All(Char.IsNumber))
-            {
-            }
-            else
-            {
-                var playerPort = ((224 * sequenceportChange) + Convert.ToInt32(port));
-                var gameServerPort = ((224 * sequenceportChange) + Convert.ToInt32(gPort));
-                var seamlPort = ((224 * sequenceportChange) + Convert.ToInt32(sdPort));
-                portToForward.Text = port + "-" + playerPort;
-                gPortToForward.Text = gPort + "-" + gameServerPort;
-                seamlessPortToForward.Text = sdPort + "-" + seamlPort;
-            }
+            ShowPortsToForward();
         }
         /// <summary>
         /// Sets the admin password once the text functions have ran
@@ -1919,18 +1907,7 @@ namespace Atlas_Full_Server_Controller
         private void sdPortText_TextChanged(object sender, EventArgs e)
         {
             sdPort = sdPortText.Text;
-            if (port == "" || !port.All(Char.IsNumber) || gPort == "" || !gPort.All(Char.IsNumber) || sdPort == "" || !sdPort.All(Char.IsNumber))
-            {
-            }
-            else
-            {
-                var playerPort = ((224 * sequenceportChange) + Convert.ToInt32(port));
-                var gameServerPort = ((224 * sequenceportChange) + Convert.ToInt32(gPort));
-                var seamlPort = ((224 * sequenceportChange) + Convert.ToInt32(sdPort));
-                portToForward.Text = port + "-" + playerPort;
-                gPortToForward.Text = gPort + "-" + gameServerPort;
-                seamlessPortToForward.Text = sdPort + "-" + seamlPort;
-            }
+            ShowPortsToForward();
         }
         /// <summary>
         /// Renames text file that will be written once jsonEdit_click is ran
@@ -2234,19 +2211,7 @@ namespace Atlas_Full_Server_Controller
                     sequenceportChange = 4;
                     break;
             }
-            // The forwarding ranges are refreshed only when all three port fields are all digits.
-            if (port == "" || !port.All(Char.IsNumber) || gPort == "" || !gPort.All(Char.IsNumber) || sdPort == "" || !sdPort.All(Char.IsNumber))
-            {
-            }
-            else
-            {
-                var playerPort = ((224 * sequenceportChange) + Convert.ToInt32(port));
-                var gameServerPort = ((224 * sequenceportChange) + Convert.ToInt32(gPort));
-                var seamlPort = ((224 * sequenceportChange) + Convert.ToInt32(sdPort));
-                portToForward.Text = port + "-" + playerPort;
-                gPortToForward.Text = gPort + "-" + gameServerPort;
-                seamlessPortToForward.Text = sdPort + "-" + seamlPort;
-            }
+            ShowPortsToForward();
         }
         /// <summary>
         /// Renames steamName variable
